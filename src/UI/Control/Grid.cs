@@ -1,0 +1,20 @@
+using System.Windows.Media;
+using static GalraDor.ResourceManager;
+
+namespace GalraDor.UI.Control
+{
+    public class Grid : System.Windows.Controls.Grid
+    {
+        /// <summary>
+        /// Write-only property that sets Background from the brush ResourceManager returns for the
+        /// given colour.
+        /// </summary>
+        public AppColor Color
+        {
+            set
+            {
+                Background = (Brush)ResourceManager.GetColor(value);
+            }
+        }
+    }
+}
