@@ -1,5 +1,5 @@
 using System.Windows.Media;
-using static GalraDor.ResourceManager;
+using static GalraDor.UI.ResourceManager;
 
 namespace GalraDor.UI.Control
 {

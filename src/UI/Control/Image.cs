@@ -1,4 +1,4 @@
-using static GalraDor.ResourceManager;
+using static GalraDor.UI.ResourceManager;
 
 namespace GalraDor.UI.Control
 {
