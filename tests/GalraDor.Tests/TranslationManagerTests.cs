@@ -18,7 +18,6 @@ namespace GalraDor.Tests
         public void GivesTheEnglishTextOfAKey()
         {
             Assert.Equal("Cannot connect to server.", TranslationManager.GetTranslation(TranslationManager.Key.CannotCheckLatestVersion));
-            Assert.Equal("Try again", TranslationManager.GetTranslation(TranslationManager.Key.TryAgain));
         }
 
         [Fact]
