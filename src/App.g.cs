@@ -29,8 +29,8 @@ namespace GalraDor {
 			String fileName = new StackTrace(e, true).GetFrame(0).GetFileName();
 			String message = String.Format("Exception: {0}, {1}, {2}", num, fileName, e.Message);
 			if(e.InnerException != null){
-				num = new StackTrace(e.InnerException, true).GetFrame(0).GetFileLineNumber();
-				fileName = new StackTrace(e.InnerException, true).GetFrame(0).GetFileName();
+				num = new StackTrace(e.InnerException, true).GetFrame(0)?.GetFileLineNumber() ?? 0;
+				fileName = new StackTrace(e.InnerException, true).GetFrame(0)?.GetFileName();
 				message += "\r\n" + String.Format("Inner exception: {0}, {1}, {2}", num, fileName, e.InnerException.Message);
 			}
 			return message;
