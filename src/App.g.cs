@@ -19,7 +19,7 @@ namespace GalraDor {
         private void OnDispatcherUnhandledException(object sender, System.Windows.Threading.DispatcherUnhandledExceptionEventArgs ex)
         {
             ex.Handled = true;
-            System.IO.File.AppendAllText(ExtractorName +"_log.txt", DateTime.Now.ToString("yyyy-MM-dd HH:ss") + "\t" + getExceptionMessage(ex.Exception) + "\r\n");
+            System.IO.File.AppendAllText(ExtractorName +"_log.txt", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\t" + getExceptionMessage(ex.Exception) + "\r\n");
             Application.Current.Shutdown();
         }
 

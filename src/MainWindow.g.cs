@@ -102,8 +102,8 @@ namespace GalraDor {
 				}
             }
             arguments = string.Join(" ", Environment.GetCommandLineArgs().Skip(1));
-            arguments.Replace("--uninstall", "");
-            arguments.Replace("--uninstall2", "");
+            arguments = arguments.Replace("--uninstall2", "");
+            arguments = arguments.Replace("--uninstall", "");
             UpdateMessage(GalraDor.Translation.TranslationManager.Key.None, GalraDor.Translation.TranslationManager.Key.None);
         }
 
@@ -261,7 +261,10 @@ namespace GalraDor {
 			bool result;
 			try
 			{
-				new System.Net.WebClient().DownloadFile(new Uri(this.downloadUrl), this.GetPackagePath());
+				using (System.Net.WebClient webClient = new System.Net.WebClient())
+				{
+					webClient.DownloadFile(new Uri(this.downloadUrl), this.GetPackagePath());
+				}
 				result = true;
 			}
 			catch (Exception exception)
@@ -368,7 +371,7 @@ namespace GalraDor {
 
 		private void WriteLog(string text)
 		{
-			System.IO.File.AppendAllText(System.IO.Path.Combine(GalraDor.Util.AppPath.ExtractorWorkingDir, "GalraDor_log.txt"), DateTime.Now.ToString("yyyy-MM-dd HH:ss") + "\t" + text + "\r\n");
+			System.IO.File.AppendAllText(System.IO.Path.Combine(GalraDor.Util.AppPath.ExtractorWorkingDir, "GalraDor_log.txt"), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\t" + text + "\r\n");
 		}
         private void StartApplication()
         {
