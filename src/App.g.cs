@@ -16,10 +16,10 @@ namespace GalraDor {
 			this.Dispatcher.UnhandledException += this.OnDispatcherUnhandledException;
 		}
 		
-        private void OnDispatcherUnhandledException(object sender, System.Windows.Threading.DispatcherUnhandledExceptionEventArgs ex)
+        private void OnDispatcherUnhandledException(object sender, System.Windows.Threading.DispatcherUnhandledExceptionEventArgs e)
         {
-            ex.Handled = true;
-            System.IO.File.AppendAllText(ExtractorName +"_log.txt", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\t" + getExceptionMessage(ex.Exception) + "\r\n");
+            e.Handled = true;
+            System.IO.File.AppendAllText(ExtractorName +"_log.txt", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\t" + getExceptionMessage(e.Exception) + "\r\n");
             Application.Current.Shutdown();
         }
 

@@ -219,12 +219,12 @@ namespace GalraDor {
 		private void CreateShortcut(string shortcutLocation)
 		{
 			IWshRuntimeLibrary.WshShell shell = (IWshRuntimeLibrary.WshShell)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("72C24DD5-D70A-438B-8A42-98424B88AFB8")));
-			IWshRuntimeLibrary.IWshShortcut instance = (IWshRuntimeLibrary.IWshShortcut)shell.CreateShortcut(shortcutLocation);
-			instance.Description = App.NameTitle;
-			instance.IconLocation = GalraDor.Util.AppPath.Icon;
-			instance.TargetPath = GalraDor.Util.AppPath.Launcher;
-			instance.Arguments = arguments;
-			instance.Save();
+			IWshRuntimeLibrary.IWshShortcut shortcut = (IWshRuntimeLibrary.IWshShortcut)shell.CreateShortcut(shortcutLocation);
+			shortcut.Description = App.NameTitle;
+			shortcut.IconLocation = GalraDor.Util.AppPath.Icon;
+			shortcut.TargetPath = GalraDor.Util.AppPath.Launcher;
+			shortcut.Arguments = arguments;
+			shortcut.Save();
 		}
 
 		private bool ExtractZip()

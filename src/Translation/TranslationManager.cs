@@ -97,29 +97,29 @@ namespace GalraDor.Translation
         /// <summary>
         /// Dictionary.Add throws on a duplicate key, so each key may be added only once per Init.
         /// </summary>
-        private static void addTranslation(Key s, string en, string pl)
+        private static void addTranslation(Key key, string en, string pl)
         {
-            enList.Add(s, en);
-            plList.Add(s, pl);
+            enList.Add(key, en);
+            plList.Add(key, pl);
         }
 
         /// <summary>
         /// Polish is used only when the UI language is "pl"; every other language gets English.
         /// </summary>
-        public static string GetTranslation(Key k)
+        public static string GetTranslation(Key key)
         {
             if (language == "pl")
             {
-                if (plList.ContainsKey(k))
+                if (plList.ContainsKey(key))
                 {
-                    return plList[k];
+                    return plList[key];
                 }
             }
             else
             {
-                if (enList.ContainsKey(k))
+                if (enList.ContainsKey(key))
                 {
-                    return enList[k];
+                    return enList[key];
                 }
             }
 

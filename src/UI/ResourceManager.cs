@@ -32,8 +32,8 @@ namespace GalraDor.UI
 			return new BitmapImage(GetUri("Resources/icon.ico")); 
 		}
 		
-		public static BitmapImage GetImage(Image i){
-			return new BitmapImage(GetUri(String.Format("Resources/{0}.png", i)));
+		public static BitmapImage GetImage(Image image){
+			return new BitmapImage(GetUri(String.Format("Resources/{0}.png", image)));
 		}
 		
 		public static Uri GetUri(String resource){

@@ -8,8 +8,8 @@ namespace GalraDor.Util
 
 		public static void AddToAppsAndFeatures(string version){
 
-			using (RegistryKey unistallKey = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall", true))
-			using (RegistryKey appKey = unistallKey.CreateSubKey(App.Name))
+			using (RegistryKey uninstallKey = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall", true))
+			using (RegistryKey appKey = uninstallKey.CreateSubKey(App.Name))
 			{
 				appKey.SetValue("DisplayIcon", AppPath.Icon);
 				appKey.SetValue("DisplayName", App.NameTitle);
@@ -26,9 +26,9 @@ namespace GalraDor.Util
 		}
 		
 		public static void RemoveFromAppsAndFeatures(){
-			using (RegistryKey unistallKey = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall", true))
+			using (RegistryKey uninstallKey = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall", true))
 			{
-				unistallKey.DeleteSubKeyTree(App.Name);
+				uninstallKey.DeleteSubKeyTree(App.Name);
 			}
 		}
 	}

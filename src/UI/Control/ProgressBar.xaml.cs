@@ -25,7 +25,7 @@ namespace GalraDor.UI.Control
         /// </summary>
         public new double Value
         { 
-            get => p.Value;
+            get => progressBar.Value;
             set
             {
                 double newValue = value;
@@ -39,11 +39,11 @@ namespace GalraDor.UI.Control
                 if (smoothAnimation)
                 {
                     DoubleAnimation da = new DoubleAnimation(value, TimeSpan.FromSeconds(0.5));
-                    p.BeginAnimation(RangeBase.ValueProperty, da);
+                    progressBar.BeginAnimation(RangeBase.ValueProperty, da);
                 }
                 else
                 {
-                    p.Value = newValue;
+                    progressBar.Value = newValue;
                 }
             }
         }
