@@ -91,8 +91,7 @@ namespace GalraDor {
             for(int i = 0; i < Environment.GetCommandLineArgs().Length; i++){
 				if(Environment.GetCommandLineArgs()[i] == "-a"){
 					if(i + 1 < Environment.GetCommandLineArgs().Length){
-						string customAPI = Environment.GetCommandLineArgs()[i + 1];
-						API = customAPI + "/api/v2/";
+						API = Environment.GetCommandLineArgs()[i + 1] + "/api/v2/";
 					}
 				} else if(Environment.GetCommandLineArgs()[i] == "--uninstall"){
 					GalraDor.Util.Uninstaller.RunUninstaller();
@@ -126,10 +125,9 @@ namespace GalraDor {
 					try
 					{
 						System.IO.Directory.Delete(GalraDor.Util.AppPath.ApplicationDir, true);
-						string desktopShortcut = GalraDor.Util.AppPath.DesktopShortcut;
-						if (System.IO.File.Exists(desktopShortcut))
+						if (System.IO.File.Exists(GalraDor.Util.AppPath.DesktopShortcut))
 						{
-							System.IO.File.Delete(desktopShortcut);
+							System.IO.File.Delete(GalraDor.Util.AppPath.DesktopShortcut);
 						}
 					}
 					catch (Exception exception)
@@ -201,19 +199,17 @@ namespace GalraDor {
 
 		private bool CreateShortcuts()
 		{
-			bool result;
 			try
 			{
 				this.CreateShortcut(GalraDor.Util.AppPath.DesktopShortcut);
 				this.CreateShortcut(GalraDor.Util.AppPath.MenuStartShortcut);
-				result = true;
+				return true;
 			}
 			catch (Exception exception)
 			{
 				this.WriteLog(exception.ToString());
-				result = false;
+				return false;
 			}
-			return result;
 		}
 
 		private void CreateShortcut(string shortcutLocation)
@@ -229,20 +225,18 @@ namespace GalraDor {
 
 		private bool ExtractZip()
 		{
-			bool result;
 			try
 			{
 				string packagePath = this.GetPackagePath();
 				System.IO.Compression.ZipFile.ExtractToDirectory(packagePath, GalraDor.Util.AppPath.ApplicationDir);
 				System.IO.File.Delete(packagePath);
-				result = true;
+				return true;
 			}
 			catch (Exception exception)
 			{
 				this.WriteLog(exception.ToString());
-				result = false;
+				return false;
 			}
-			return result;
 		}
 
 		private string GetPackagePath()
@@ -258,21 +252,19 @@ namespace GalraDor {
 
 		private bool Download()
 		{
-			bool result;
 			try
 			{
 				using (System.Net.WebClient webClient = new System.Net.WebClient())
 				{
 					webClient.DownloadFile(new Uri(this.downloadUrl), this.GetPackagePath());
 				}
-				result = true;
+				return true;
 			}
 			catch (Exception exception)
 			{
 				this.WriteLog(exception.ToString());
-				result = false;
+				return false;
 			}
-			return result;
 		}
 
         private void button_PreviewMouseDown(object sender, MouseButtonEventArgs e)
@@ -365,7 +357,7 @@ namespace GalraDor {
                 this.progressBarGrid.Visibility = System.Windows.Visibility.Visible;
                 this.buttonGrid.Visibility = System.Windows.Visibility.Collapsed;
                 this.progressText.Text = GalraDor.Translation.TranslationManager.GetTranslation(message);
-                this.progressBar.Value = (double)value;
+                this.progressBar.Value = value;
             }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskCreationOptions.None, context);
         }
 

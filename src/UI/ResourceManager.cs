@@ -12,8 +12,7 @@ namespace GalraDor.UI
 	{
 		public static SolidColorBrush GetColor(AppColor color)
 		{
-			String name = color.ToString();
-			return (SolidColorBrush)Application.Current.Resources[name];
+			return (SolidColorBrush)Application.Current.Resources[color.ToString()];
 		}
 		public static System.Windows.Media.FontFamily GetFont(){
 			return (System.Windows.Media.FontFamily)Application.Current.Resources["DefaultFont"];

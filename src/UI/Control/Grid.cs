@@ -1,4 +1,3 @@
-using System.Windows.Media;
 using static GalraDor.UI.ResourceManager;
 
 namespace GalraDor.UI.Control
@@ -13,7 +12,7 @@ namespace GalraDor.UI.Control
         {
             set
             {
-                Background = (Brush)ResourceManager.GetColor(value);
+                Background = ResourceManager.GetColor(value);
             }
         }
     }
