@@ -23,7 +23,7 @@ namespace GalraDor.UI.Control
         /// Values above 100 are capped at 100 when set without animation; the value is not checked
         /// against a lower limit.
         /// </summary>
-        public new double Value
+        public double Value
         { 
             get => progressBar.Value;
             set

@@ -39,7 +39,7 @@ namespace GalraDor.UI.VariantControl.Button
 			}
 		}
 		
-		public Boolean IsEnabled
+		public new Boolean IsEnabled
 		{
 			get
 			{
